@@ -23,7 +23,7 @@ namespace SEWebInstall
         /// </summary>
         public static void GetPackageIniFileLocation(ref string strIniFile)
         {
-            strIniFile = Path.Combine(Application.StartupPath, "Download_Info.ini");
+            strIniFile = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Download_Info.ini");
         }
 
         /// <summary>
