@@ -112,16 +112,21 @@ namespace SEWebInstall.Tests
         }
 
         [Fact]
-        public void CancelAnsweredNoGoesOnAndYesEndsTheDownload()
+        public void CancelByXAnsweredNoGoesOnAndByAltF4AnsweredYesEndsTheDownload()
         {
             int presses = 0;
             Run(Location, progress =>
             {
                 ProgressBar bar = Find<ProgressBar>(progress, "prgDownload");
-                if ((presses == 0 && bar.Value > 0) || (presses == 1 && bar.Value > 50))
+                if (presses == 0 && bar.Value > 0)
                 {
                     presses++;
                     Press(progress, "btnCancel");
+                }
+                else if (presses == 1 && bar.Value > 50)
+                {
+                    presses++;
+                    progress.BeginInvoke((Action)(() => Raise(progress, "OnKeyDown", new KeyEventArgs(Keys.Alt | Keys.F4))));
                 }
             }, text => presses == 1 ? DialogResult.No : DialogResult.Yes);
 

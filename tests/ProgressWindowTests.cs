@@ -2,7 +2,6 @@ using System;
 using System.Drawing;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using Microsoft.Win32;
 using Xunit;
@@ -19,11 +18,6 @@ namespace SEWebInstall.Tests
 
         public ProgressWindowTests(Stage stage) : base(stage)
         {
-        }
-
-        private static void Raise(Control control, string method, EventArgs e)
-        {
-            control.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { e });
         }
 
         private string Stub(string name)

@@ -5,6 +5,7 @@ using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
+using System.Reflection;
 using System.Security.Cryptography;
 using System.Threading;
 using System.Windows.Forms;
@@ -183,6 +184,14 @@ namespace SEWebInstall.Tests
         }
 
         /// <summary>
+        /// Raises a control's event through its protected On... method, as a user's action would.
+        /// </summary>
+        protected static void Raise(Control control, string method, EventArgs e)
+        {
+            control.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { e });
+        }
+
+        /// <summary>
         /// Clicks a button once the tick is over: Mono does not tick a timer again while its tick
         /// runs, and the click may wait in a message box that a tick answers.
         /// </summary>
@@ -207,7 +216,7 @@ namespace SEWebInstall.Tests
                 Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm" && f.Visible);
                 if (box != null)
                 {
-                    string text = (string)box.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(box);
+                    string text = (string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box);
                     Messages.Add(text);
                     box.DialogResult = answer == null ? DialogResult.OK : answer(text);
                     return;
