@@ -84,7 +84,7 @@ namespace SEWebInstall
         /// </summary>
         public static bool IsExistingPackagevalid(string strPackage)
         {
-            return File.Exists(strPackage) && IsSEPackageValid(strPackage);
+            return IsSEPackageValid(strPackage);
         }
 
         /// <summary>
