@@ -119,7 +119,9 @@ namespace SEWebInstall.Tests
             Array.Resize(ref package, 16384);
             File.WriteAllBytes(Path.Combine(stage.Site, "SEEval.exe"), package);
             string hash = BitConverter.ToString(SHA256.Create().ComputeHash(package)).Replace("-", "");
-            WriteIni(path, hash, telemetry);
+            string site = "http://127.0.0.1:" + stage.Port;
+            File.WriteAllText(IniFile(), "[Package]\nDownloadURL=" + site + path + "\nActivationCode=TEST-CODE-0001\nVersion=9.5\nPackageSHA256=" + hash
+                + "\nTelemetryURL=" + (telemetry ?? site + "/telemetry") + "\n");
             return package;
         }
 
@@ -128,14 +130,6 @@ namespace SEWebInstall.Tests
             string ini = String.Empty;
             SEWebInstallUtilities.GetPackageIniFileLocation(ref ini);
             return ini;
-        }
-
-        protected void WriteIni(string path, string hash, string telemetry = null)
-        {
-            string ini = IniFile();
-            string site = "http://127.0.0.1:" + stage.Port;
-            File.WriteAllText(ini, "[Package]\nDownloadURL=" + site + path + "\nActivationCode=TEST-CODE-0001\nVersion=9.5\nPackageSHA256=" + hash
-                + "\nTelemetryURL=" + (telemetry ?? site + "/telemetry") + "\n");
         }
 
         protected void Register(RegistryKey root, string key, string name, string value)
