@@ -1145,7 +1145,7 @@ namespace SEWebInstall
                     psi.Arguments = strVideoLinkToPlay;
                     psi.CreateNoWindow = false;
                     psi.UseShellExecute = true;
-                    psi.Verb = "runas"; // to run as admin
+                    psi.Verb = "open";
                     processVideo.StartInfo = psi;
                     processVideo.Start();
                 }
@@ -1210,7 +1210,7 @@ namespace SEWebInstall
                         psi.Arguments = strURL;
                         psi.CreateNoWindow = false;
                         psi.UseShellExecute = true;
-                        psi.Verb = "runas"; // to run as admin
+                        psi.Verb = "open";
                         psi.WindowStyle = ProcessWindowStyle.Normal;
                         prcIE.StartInfo = psi;
                         prcIE.Start();
