@@ -252,17 +252,17 @@ namespace SEWebInstall
 
                                 webClient.DownloadFileAsync(new Uri(@strDownLoadURL), strTmpFolder);
                                 // This loop runs on the UI thread, so DoEvents is what delivers
-                                // the progress events and the Cancel click. It ends at 100
-                                // percent, when the client stops being busy (finished, failed or
+                                // the progress events and the Cancel click. It ends when the
+                                // client stops being busy (finished and the file closed, failed or
                                 // cancelled), or once any network loss has been seen.
-                                while ((prgDownload.Value != 100) && webClient.IsBusy && !bNetworkFailure)
+                                while (webClient.IsBusy && !bNetworkFailure)
                                 {
-                                    // Telemetry is sent once per exact quarter, and Count holds
-                                    // the last quarter sent. For example, at 50 percent Count
+                                    // Telemetry is sent once per exact quarter below 100, and Count
+                                    // holds the last quarter sent. For example, at 50 percent Count
                                     // becomes 2, so 50 seen again sends nothing, and 75 sends
                                     // because 2 < 3. A value that jumps past a multiple of 25 (74
                                     // to 76) is never reported.
-                                    if ((prgDownload.Value > 0) && (prgDownload.Value % 25 == 0) && Count < (prgDownload.Value / 25))
+                                    if ((prgDownload.Value != 100) && (prgDownload.Value > 0) && (prgDownload.Value % 25 == 0) && Count < (prgDownload.Value / 25))
                                     {
                                         Count = (prgDownload.Value / 25);
                                         SEWebInstallUtilities.SendTelemtryData("2a", prgDownload.Value.ToString());
