@@ -144,6 +144,11 @@ namespace SEWebInstall
         private void DownLoadComplete(object sender, AsyncCompletedEventArgs e)
         {
             string message = e.ToString();
+            if (e.Error != null && !e.Cancelled)
+            {
+                SEWebInstallLog.WriteLog("Download error: " + e.Error.ToString());
+                SEWebInstallUtilities.SendTelemtryData("888", "Download Error: " + e.Error.ToString());
+            }
         }
         /// <summary>
         /// Runs the whole installation sequence. Every failure exit sends telemetry code 888 with a
