@@ -143,7 +143,6 @@ namespace SEWebInstall
 
         private void DownLoadComplete(object sender, AsyncCompletedEventArgs e)
         {
-            string message = e.ToString();
             if (e.Error != null && !e.Cancelled)
             {
                 SEWebInstallLog.WriteLog("Download error: " + e.Error.ToString());
