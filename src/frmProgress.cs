@@ -254,7 +254,7 @@ namespace SEWebInstall
                                 webClient.DownloadProgressChanged += new DownloadProgressChangedEventHandler(DownLoad_ProgressChanged);
                                 webClient.DownloadFileCompleted += new AsyncCompletedEventHandler(DownLoadComplete);
 
-                                webClient.DownloadFileAsync(new Uri(@strDownLoadURL), strTmpFolder);
+                                webClient.DownloadFileAsync(new Uri(strDownLoadURL), strTmpFolder);
                                 // This loop runs on the UI thread, so DoEvents is what delivers
                                 // the progress events and the Cancel click. It ends when the
                                 // client stops being busy (finished and the file closed, failed or
