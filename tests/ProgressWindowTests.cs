@@ -76,11 +76,13 @@ namespace SEWebInstall.Tests
             LinkLabel facebook = Find<LinkLabel>(progress, "lnkSEFaceBook");
             LinkLabel community = Find<LinkLabel>(progress, "lnkSECommunity");
 
+            // One click at a time: two browser stand-ins appending to the record at once can lose a line.
             Raise(facebook, "OnLinkClicked", new LinkLabelLinkClickedEventArgs(facebook.Links[0]));
+            WaitFor(() => Recorded("browser").Length == 1);
             Raise(community, "OnLinkClicked", new LinkLabelLinkClickedEventArgs(community.Links[0]));
             WaitFor(() => Recorded("browser").Length == 2);
 
-            Assert.Equal(new[] { SEWebInstallConstants.SE_COMMUNITY_URL, SEWebInstallConstants.SE_FACEBOOK_URL }, Recorded("browser").OrderBy(l => l));
+            Assert.Equal(new[] { SEWebInstallConstants.SE_FACEBOOK_URL, SEWebInstallConstants.SE_COMMUNITY_URL }, Recorded("browser"));
         }
 
         [Fact]
